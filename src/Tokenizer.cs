@@ -7,7 +7,7 @@ using System.Text;
 
 namespace IxtaVan
 {
-    class Tokenizer
+    public class Tokenizer
     {
         /// <summary>
         /// These separator constants are not used by Tokenize.
@@ -114,7 +114,7 @@ namespace IxtaVan
         }
     }
 
-    class TokenCollection : System.Collections.CollectionBase
+    public class TokenCollection : System.Collections.CollectionBase
     {
 
         public TokenCollection()
@@ -137,7 +137,7 @@ namespace IxtaVan
         /// </summary>
         public void Remove(string aToken)
         {
-            List.Remove(aToken);
+            InnerList.Remove(aToken);
         }
     }
 
