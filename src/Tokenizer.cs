@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +43,7 @@ namespace IxtaVan
 
                 for (i = 0; i <= chrs.Length - 1; i++)
                 {
-                    chr = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(chrs[i]);
+                    chr = chrs[i].ToString();
 
                     switch (chr)
                     {
