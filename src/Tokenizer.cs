@@ -26,11 +26,11 @@ namespace IxtaVan
             int i;
             bool bInQuotes;
             string sQuoteDelim;
-            System.Text.StringBuilder currentToken;
+            StringBuilder currentToken;
             TokenCollection tokens = new TokenCollection();
 
             bInQuotes = false;
-            currentToken = new System.Text.StringBuilder();
+            currentToken = new StringBuilder();
             sQuoteDelim = "";
 
             // Trimming first means leading or trailing whitespace never produces a token; an empty
@@ -68,7 +68,7 @@ namespace IxtaVan
                                 if (currentToken.Length > 0)
                                 {
                                     tokens.Add(currentToken.ToString());
-                                    currentToken = new System.Text.StringBuilder();
+                                    currentToken = new StringBuilder();
                                 }
                             }
                             else
@@ -85,7 +85,7 @@ namespace IxtaVan
                                 if (currentToken.Length > 0)
                                 {
                                     tokens.Add(currentToken.ToString());
-                                    currentToken = new System.Text.StringBuilder();
+                                    currentToken = new StringBuilder();
                                 }
                             }
                             else
