@@ -113,7 +113,7 @@ namespace IxtaVan
         }
     }
 
-    public class TokenCollection : System.Collections.CollectionBase
+    public class TokenCollection : CollectionBase
     {
 
         public TokenCollection()
@@ -140,7 +140,7 @@ namespace IxtaVan
         }
     }
 
-    public class UnmatchedTokens : System.Collections.CollectionBase
+    public class UnmatchedTokens : CollectionBase
     {
         public UnmatchedTokens()
         {
